@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.Blend
+{
+    public class BlendRemoteServiceConsts
+    {
+        public const string RemoteServiceName = "Blend";
+        public const string ModuleName = "blend";
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Zalvotia.Ics.Blend.Clients.Dtos;
+[Serializable]
+public class UpdateBlendClientGroupDto
+{
+    public string? Code { get; set; }
+    public string? Name { get; set; }
+    public string? Remark { get; set; }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Zalvotia.Ics.Blend.Plans.Dtos
+{
+    [Serializable]
+    public class CreateBlendMonthPlanDto : UpdateBlendMonthPlanDto
+    {
+    }
+}
