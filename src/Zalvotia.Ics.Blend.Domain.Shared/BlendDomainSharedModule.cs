@@ -1,0 +1,9 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Blend
+{
+    public class BlendDomainSharedModule : AbpModule
+    {
+
+    }
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Blend.Localization;
+
+public class BlendResource
+{
+}
