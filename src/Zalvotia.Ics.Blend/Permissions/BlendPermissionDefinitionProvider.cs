@@ -35,22 +35,22 @@ namespace Zalvotia.Ics.Blend.Permissions
             }
 
             var blendGroup = context.AddGroup(BlendPermissions.GroupName, L("Permission:Blend"));
-            var blendRecordGroup = blendGroup.AddPermission(BlendPermissions.BlendRecord.Default, L("Permission:BlendRecord"));
-            blendRecordGroup.AddChild(BlendPermissions.BlendRecord.AlertQuery, L("Permission:BlendAlertRecord"));
-            blendRecordGroup.AddChild(BlendPermissions.BlendRecord.Close, L("Permission:Close"));
-            blendRecordGroup.AddChild(BlendPermissions.BlendRecord.ViewAlert, L("Permission:ViewAlert"));
-            var blendClientGroup = blendGroup.AddPermission(BlendPermissions.BlendClient.Default, L("Permission:BlendClient"));
-            blendClientGroup.AddChild(BlendPermissions.BlendClient.Create, L("Permission:Create"));
-            blendClientGroup.AddChild(BlendPermissions.BlendClient.Update, L("Permission:Update"));
-            blendClientGroup.AddChild(BlendPermissions.BlendClient.Delete, L("Permission:Delete"));
-            var monthPlanGroup = blendGroup.AddPermission(BlendPermissions.BlendMonthPlan.Default, L("Permission:BlendMonthPlan"));
-            monthPlanGroup.AddChild(BlendPermissions.BlendMonthPlan.Create, L("Permission:Create"));
-            monthPlanGroup.AddChild(BlendPermissions.BlendMonthPlan.Update, L("Permission:Update"));
-            monthPlanGroup.AddChild(BlendPermissions.BlendMonthPlan.Delete, L("Permission:Delete"));
-            var clientGroupGroup = blendGroup.AddPermission(BlendPermissions.BlendClientGroup.Default, L("Permission:BlendClientGroup"));
-            clientGroupGroup.AddChild(BlendPermissions.BlendClientGroup.Create, L("Permission:Create"));
-            clientGroupGroup.AddChild(BlendPermissions.BlendClientGroup.Update, L("Permission:Update"));
-            clientGroupGroup.AddChild(BlendPermissions.BlendClientGroup.Delete, L("Permission:Delete"));
+            var blendRecordPermission = blendGroup.AddPermission(BlendPermissions.BlendRecord.Default, L("Permission:BlendRecord"));
+            blendRecordPermission.AddChild(BlendPermissions.BlendRecord.AlertQuery, L("Permission:BlendAlertRecord"));
+            blendRecordPermission.AddChild(BlendPermissions.BlendRecord.Close, L("Permission:Close"));
+            blendRecordPermission.AddChild(BlendPermissions.BlendRecord.ViewAlert, L("Permission:ViewAlert"));
+            var blendClientPermission = blendGroup.AddPermission(BlendPermissions.BlendClient.Default, L("Permission:BlendClient"));
+            blendClientPermission.AddChild(BlendPermissions.BlendClient.Create, L("Permission:Create"));
+            blendClientPermission.AddChild(BlendPermissions.BlendClient.Update, L("Permission:Update"));
+            blendClientPermission.AddChild(BlendPermissions.BlendClient.Delete, L("Permission:Delete"));
+            var monthPlanPermission = blendGroup.AddPermission(BlendPermissions.BlendMonthPlan.Default, L("Permission:BlendMonthPlan"));
+            monthPlanPermission.AddChild(BlendPermissions.BlendMonthPlan.Create, L("Permission:Create"));
+            monthPlanPermission.AddChild(BlendPermissions.BlendMonthPlan.Update, L("Permission:Update"));
+            monthPlanPermission.AddChild(BlendPermissions.BlendMonthPlan.Delete, L("Permission:Delete"));
+            var clientGroupPermission = blendGroup.AddPermission(BlendPermissions.BlendClientGroup.Default, L("Permission:BlendClientGroup"));
+            clientGroupPermission.AddChild(BlendPermissions.BlendClientGroup.Create, L("Permission:Create"));
+            clientGroupPermission.AddChild(BlendPermissions.BlendClientGroup.Update, L("Permission:Update"));
+            clientGroupPermission.AddChild(BlendPermissions.BlendClientGroup.Delete, L("Permission:Delete"));
         }
 
         private static LocalizableString L(string name)
