@@ -11,9 +11,8 @@ public class BlendEnableSimpleStateChecker : ISimpleStateChecker<PermissionDefin
 {
     public async Task<bool> IsEnabledAsync(SimpleStateCheckerContext<PermissionDefinition> context)
     {
-        var isEnabled = await context.ServiceProvider
+        return await context.ServiceProvider
             .GetRequiredService<IFeatureChecker>()
             .IsEnabledAsync(BlendFeatures.EnableModule);
-        return isEnabled;
     }
 }
