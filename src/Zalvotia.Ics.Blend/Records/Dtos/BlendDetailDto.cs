@@ -27,7 +27,7 @@ namespace Zalvotia.Ics.Blend.Records.Dtos
         {
             if (FactAmnt == 0)
             {
-                return 0f;
+                return 0;
             }
             else
             {
