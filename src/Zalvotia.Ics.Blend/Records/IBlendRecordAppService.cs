@@ -26,7 +26,7 @@ public interface IBlendRecordAppService :
     /// </summary>
     Task<List<BlendCountReportDto>> GetCountReportListAsync();
     /// <summary>
-    /// 获取部门制肉批次产量报告
+    /// 获取生产方量报告
     /// </summary>
     Task<ListResultDto<BlendProdMeteReportDto>> GetProdMeteReportListAsync();
 
